@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Identity;
 using CyleLio.Web.Components.Account.Shared;
 using CyleLio.Web.Data;
-using CyleLio.Web.Shared.Messaging;
 using CyleLio.Web.Shared.Models;
 using CyleLio.Web.Shared.Models.Data;
 using Microsoft.AspNetCore.Authorization;

@@ -1,0 +1,8 @@
+using Microsoft.AspNetCore.Identity;
+
+namespace CyleLio.Web.Data
+{
+    public class ApplicationUser : IdentityUser
+    {
+    }
+}

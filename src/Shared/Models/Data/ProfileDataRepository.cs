@@ -1,0 +1,6 @@
+namespace CyleLio.Web.Shared.Models.Data
+{
+    public class ProfileDataRepository
+    {
+    }
+}
