@@ -15,9 +15,6 @@ namespace CyleLio.Web.Components.Account.Pages
     [Route("/Account/UserList")]
     public partial class UserList
     {
-        private UserManager<ApplicationUser> userManager = default!;
-        private RoleManager<IdentityRole> roleManager = default!;
-
         [SupplyParameterFromQuery]
         private string ReturnUrl { get; set; }
 
@@ -36,9 +33,7 @@ namespace CyleLio.Web.Components.Account.Pages
         private List<ApplicationUser> userInformation = new List<ApplicationUser>();
         protected override async Task OnInitializedAsync()
         {
-            userManager = UserManager;
-            roleManager = RoleManager;
-            userInformation = userManager.Users.ToList();
+            userInformation = UserManager.Users.ToList();
         }
     }
 }
