@@ -6,7 +6,6 @@ using Microsoft.EntityFrameworkCore;
 using MudBlazor.Services;
 
 var builder = WebApplication.CreateBuilder(args);
-builder.WebHost.UseStaticWebAssets();
 
 builder.Services.AddRazorComponents();
 builder.Services.AddMudServices();
